@@ -1,0 +1,10 @@
+namespace game10{
+  static class Program
+  {
+    static void Main(string[] args)
+    {
+      using (var game = new Game1())
+        game.Run();
+    }
+  }
+}
