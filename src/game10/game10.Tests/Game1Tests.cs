@@ -11,8 +11,8 @@ namespace game10{
     {
       public int n;
       public void Step(){ Update(new GameTime()); }
-      public object Get(string f){
-        return typeof(Game1).GetField(f, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
+      public int Get(string f){
+        return (int)typeof(Game1).GetField(f, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
       }
       protected override void Update(GameTime t){
         base.Update(t);
@@ -29,7 +29,7 @@ namespace game10{
       using var g = new G();
       foreach(var (x, y) in new[]{ (400, 0), (400, 400), (0, 400), (0, 0) }){
         for(int i = 0; i < 100; i++) g.Step();
-        Assert.Equal((x, y), ((int)g.Get("x"), (int)g.Get("y")));
+        Assert.Equal((x, y), (g.Get("x"), g.Get("y")));
       }
     }
 
